@@ -258,8 +258,7 @@ namespace Brimeto.Vce.Geometry
         }
 
         /// <summary>
-        /// Angular magnification is not compared, so lenses that differ only in magnification are
-        /// equal.
+        /// Lenses are equal when their type, distortion, decentering and angular magnification are.
         /// </summary>
         public override bool Equals(object obj)
         {
@@ -274,6 +273,7 @@ namespace Brimeto.Vce.Geometry
                 if (this.m_LensDistortion[i] != temp.LensDistortion[i]) return false;
             }
             if (this.m_LensType != temp.m_LensType) return false;
+            if (this.m_AngularMagnification != temp.m_AngularMagnification) return false;
             return true;
         }
 

@@ -279,9 +279,9 @@ namespace Brimeto.Vce.Geometry
 
             double magnitude = outer.Magnitude;
 
-            // Parallel unit vectors give a zero outer product and a dot of 1, so no rotation axis
-            // exists and the zero bivector is returned early.
-            if (Math.Abs(magnitude) < 2.220446049250313e-16 && Math.Abs(dot - 1) < 2.220446049250313e-16)
+            // Parallel unit vectors give a zero outer product and a positive dot (1 up to
+            // rounding), so no rotation axis exists and the zero bivector is returned early.
+            if (Math.Abs(magnitude) < 2.220446049250313e-16 && dot > 0)
             return BiVector3D.Zero;
 
             // Atan2 of the cross-product length and the dot product gives an angle from 0 to π
