@@ -13,9 +13,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Vision
         public CaptureParameterSharpness(int maxSharpness, int defaultSharpnessModifier)
         {
             MaxSharpnessValue = maxSharpness;
-            // The default goes straight into the field, so it skips the range check that the
-            // setter applies.
-            _sharpness = defaultSharpnessModifier;
+            SharpnessModifier = defaultSharpnessModifier;
         }
 
         public int MaxSharpnessValue { get; private set; }
