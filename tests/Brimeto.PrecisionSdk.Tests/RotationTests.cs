@@ -26,6 +26,7 @@ namespace Brimeto.PrecisionSdk.Tests
             BiVector3D angle = new BiVector3D(0.1, 0.2, 0.3);
 
             Assert.Equal(new Spinor3D(0, angle), Spinor3D.Exponential(angle).Logarithm());
+            Assert.Equal(new Spinor3D(0, BiVector3D.Zero), Spinor3D.Exponential(BiVector3D.Zero).Logarithm());
             Assert.Equal(angle, new Spinor3D(angle).GetAngle());
             Assert.False(new Spinor3D(-1, BiVector3D.Zero).Logarithm().IsValid);
         }

@@ -260,7 +260,7 @@ namespace Brimeto.Vce.Geometry
             if (biVectorMagnitude < 2.2250738e-15)
             {
                 if (scalar < 0) return new Spinor3D(double.NaN, BiVector3D.Invalid);
-                return new Spinor3D(1.0, BiVector3D.Zero);
+                return new Spinor3D(Math.Log(Magnitude), BiVector3D.Zero);
             }
 
             // Atan2 of the bivector length and the scalar gives the half-angle in the range 0 to π
