@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Brimeto.Vce.Geometry;
 using Xunit;
 
@@ -61,6 +62,7 @@ namespace Brimeto.PrecisionSdk.Tests
         {
             Assert.Equal(Lens(OpticLens.LensType.Rectilinear, 1.05), Lens(OpticLens.LensType.Rectilinear, 1.05));
             Assert.NotEqual(Lens(OpticLens.LensType.Rectilinear, 1.05), Lens(OpticLens.LensType.Rectilinear, 1.1));
+            Assert.Contains(Lens(OpticLens.LensType.Rectilinear, 1.05), new HashSet<OpticLens> { Lens(OpticLens.LensType.Rectilinear, 1.05) });
         }
     }
 }

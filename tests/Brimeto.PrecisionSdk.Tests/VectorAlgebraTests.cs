@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Brimeto.Vce.Geometry;
 using Xunit;
 
@@ -28,6 +29,7 @@ namespace Brimeto.PrecisionSdk.Tests
             Assert.Equal(new Vector3D(-1, -2, -3), a.Dual.Dual);
             Assert.Equal(new Spinor3D(0, 0, 0, 1), X & Y);
             Assert.Equal(-32.0, a.Dual * b.Dual);
+            Assert.Contains(a & b.Dual, new HashSet<SpinorDual3D> { a & b.Dual });
             Assert.True(a.IsValid);
             Assert.False(Vector3D.Invalid.IsValid);
             Assert.Equal(0.0, Vector3D.Zero.Magnitude);

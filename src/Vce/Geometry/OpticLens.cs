@@ -279,8 +279,10 @@ namespace Brimeto.Vce.Geometry
 
         public override int GetHashCode()
         {
-            // Uses the base and array reference hashes, so equal lenses can hash differently.
-            return base.GetHashCode() + m_AngularMagnification.GetHashCode() + m_DecenteringAngle.GetHashCode() + m_LensDistortion.GetHashCode() + m_LensType.GetHashCode();
+            // Hashes the values that Equals compares, the distortion terms one by one.
+            int hash = m_AngularMagnification.GetHashCode() + m_DecenteringAngle.GetHashCode() + m_LensType.GetHashCode();
+            foreach (double v in m_LensDistortion) hash = hash * 31 + v.GetHashCode();
+            return hash;
         }
 
 

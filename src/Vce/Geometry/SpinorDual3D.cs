@@ -83,7 +83,7 @@ namespace Brimeto.Vce.Geometry
         {
             // The hash uses exact values while Equals is tolerant, so values that compare equal
             // may hash differently.
-            return base.GetHashCode() + this.f.GetHashCode() + this.g.GetHashCode() + this.h.GetHashCode() + this.triVector.GetHashCode();
+            return this.f.GetHashCode() + this.g.GetHashCode() + this.h.GetHashCode() + this.triVector.GetHashCode();
         }
 
         ///<summary>
