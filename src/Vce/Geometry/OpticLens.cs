@@ -82,7 +82,7 @@ namespace Brimeto.Vce.Geometry
         {
             get
             {
-                return (BiVector3D)m_DecenteringAngle.Clone();
+                return m_DecenteringAngle.Clone();
             }
         }
 
@@ -221,8 +221,8 @@ namespace Brimeto.Vce.Geometry
             // Central differences: (E(a+d) - E(a-d)) / 2d for each axis.
             double constant = 1.0 / (2 * delta);
 
-            BiVector3D tempX = new BiVector3D(ExitAngle(objectAngle + deltaX) - ExitAngle(objectAngle - deltaX));
-            BiVector3D tempY = new BiVector3D(ExitAngle(objectAngle + deltaY) - ExitAngle(objectAngle - deltaY));
+            BiVector3D tempX = ExitAngle(objectAngle + deltaX) - ExitAngle(objectAngle - deltaX);
+            BiVector3D tempY = ExitAngle(objectAngle + deltaY) - ExitAngle(objectAngle - deltaY);
 
             BiVector3D dφxdObjectAngle = constant * tempX;
             BiVector3D dφydObjectAngle = constant * tempY;

@@ -72,7 +72,7 @@ namespace Brimeto.Vce.Geometry
             if (!(comparison is SpinorDual3D)) return false;
             // The vector part is compared through IVector3D and the trivector with the same
             // 13-digit, 1E-12 tolerance.
-            return Vector3D.Equals((IVector3D)this, (IVector3D)comparison) && DoubleComparer.Equals(this.triVector, ((SpinorDual3D)comparison).triVector, DoubleComparer.SignificantDigits._13, 1E-12);
+            return Vector3D.Equals(this, (IVector3D)comparison) && DoubleComparer.Equals(this.triVector, ((SpinorDual3D)comparison).triVector, DoubleComparer.SignificantDigits._13, 1E-12);
         }
 
         /// <summary>
