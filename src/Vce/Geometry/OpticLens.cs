@@ -93,9 +93,9 @@ namespace Brimeto.Vce.Geometry
             if (!this.IsValid || !objectAngle.IsValid) return BiVector3D.Invalid;
 
             double radius = objectAngle.Magnitude;
-            // temp is -r², so the term for index i is multiplied by (-r²)^k; with r = 0.1, the
+            // The term for index i is multiplied by (-r²)^k; with r = 0.1, the
             // first term is scaled by -0.01.
-            double temp = -radius * radius;
+            double minusRadiusSquared = -radius * radius;
             BiVector3D idealAngle = BiVector3D.Zero;
 
             // Zero maps to zero ideal angle; the FTheta branch would otherwise take the direction
@@ -118,16 +118,16 @@ namespace Brimeto.Vce.Geometry
             }
 
             double distortionScalar = 0.0;
-            double TempScalar = temp;
+            double radialPower = minusRadiusSquared;
 
             for (int i = 3; i < m_LensDistortion.Length; i += 2)
             {
-                distortionScalar += m_LensDistortion[i] * TempScalar;
-                TempScalar *= temp;
+                distortionScalar += m_LensDistortion[i] * radialPower;
+                radialPower *= minusRadiusSquared;
             }
             BiVector3D distortionBiVector = distortionScalar * objectAngle;
 
-            BiVector3D scaledDecenter = 2 * temp * m_DecenteringAngle;
+            BiVector3D scaledDecenter = 2 * minusRadiusSquared * m_DecenteringAngle;
             // The sandwich of the decentering between two copies of the object angle must have no
             // scalar part; anything above machine precision is treated as an error.
             Spinor3D misAlignment = objectAngle & m_DecenteringAngle & objectAngle;
@@ -227,11 +227,11 @@ namespace Brimeto.Vce.Geometry
             BiVector3D dφxdObjectAngle = constant * tempX;
             BiVector3D dφydObjectAngle = constant * tempY;
 
-            double[,] temp = {
+            double[,] jacobian = {
                 {dφxdObjectAngle.X, dφxdObjectAngle.Y}, 
                 {dφydObjectAngle.X, dφydObjectAngle.Y}
             };
-            double det = temp[0, 0] * temp[1, 1] - temp[0, 1] * temp[1, 0];
+            double det = jacobian[0, 0] * jacobian[1, 1] - jacobian[0, 1] * jacobian[1, 0];
             double fDet = 1.0 / det;
 
 
@@ -241,8 +241,8 @@ namespace Brimeto.Vce.Geometry
             {
                 // The 2×2 inverse is the adjugate divided by the determinant.
                 return new double[,] {
-                    {temp[1, 1] * fDet, -temp[0, 1] * fDet}, 
-                    {-temp[1, 0] * fDet, temp[0, 0] * fDet}
+                    {jacobian[1, 1] * fDet, -jacobian[0, 1] * fDet}, 
+                    {-jacobian[1, 0] * fDet, jacobian[0, 0] * fDet}
                 }; 
 
             }
@@ -262,18 +262,18 @@ namespace Brimeto.Vce.Geometry
         /// </summary>
         public override bool Equals(object obj)
         {
-            OpticLens temp = obj as OpticLens;
+            OpticLens other = obj as OpticLens;
 
-            if (temp == null) return false;
+            if (other == null) return false;
 
-            if (!this.m_DecenteringAngle.Equals(temp.m_DecenteringAngle)) return false;
-            if (this.m_LensDistortion.Length != temp.m_LensDistortion.Length) return false;
+            if (!this.m_DecenteringAngle.Equals(other.m_DecenteringAngle)) return false;
+            if (this.m_LensDistortion.Length != other.m_LensDistortion.Length) return false;
             for (int i = 0; i < m_LensDistortion.Length; i++)
             {
-                if (this.m_LensDistortion[i] != temp.LensDistortion[i]) return false;
+                if (this.m_LensDistortion[i] != other.LensDistortion[i]) return false;
             }
-            if (this.m_LensType != temp.m_LensType) return false;
-            if (this.m_AngularMagnification != temp.m_AngularMagnification) return false;
+            if (this.m_LensType != other.m_LensType) return false;
+            if (this.m_AngularMagnification != other.m_AngularMagnification) return false;
             return true;
         }
 
